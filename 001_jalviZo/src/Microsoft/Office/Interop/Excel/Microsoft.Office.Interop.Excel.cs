@@ -100,4 +100,67 @@ namespace Microsoft.Office.Interop.Excel
         [DispId(1925), LCIDConversion(12), MethodImpl(MethodImplOptions.InternalCall)]
         void SaveAs([In, Optional, MarshalAs(UnmanagedType.Struct)] object Filename, [In, Optional, MarshalAs(UnmanagedType.Struct)] object FileFormat, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Password, [Optional, In, MarshalAs(UnmanagedType.Struct)] object WriteResPassword, [Optional, In, MarshalAs(UnmanagedType.Struct)] object ReadOnlyRecommended, [Optional, In, MarshalAs(UnmanagedType.Struct)] object CreateBackup, [Optional, DefaultParameterValue(XlSaveAsAccessMode.xlNoChange), In] XlSaveAsAccessMode AccessMode, [Optional, In, MarshalAs(UnmanagedType.Struct)] object ConflictResolution, [Optional, In, MarshalAs(UnmanagedType.Struct)] object AddToMru, [MarshalAs(UnmanagedType.Struct), In, Optional] object TextCodepage, [MarshalAs(UnmanagedType.Struct), Optional, In] object TextVisualLayout, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Local);
     }
+
+    public enum XlSaveAsAccessMode
+    {
+        xlExclusive = 3,
+        xlNoChange = 1,
+        xlShared = 2
+    }
+
+    /// <summary>
+    /// CoClass lets `new Application()` create ApplicationClass, the class behind the interface.
+    /// </summary>
+    [ComImport, Guid("000208D5-0000-0000-C000-000000000046"), TypeIdentifier]
+    [CoClass(typeof(ApplicationClass))]
+    public interface Application
+    {
+        [DispId(572)]
+        Workbooks Workbooks
+        {
+            [DispId(572), MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(302), MethodImpl(MethodImplOptions.InternalCall)]
+        void Quit();
+    }
+
+    [ComImport, Guid("000208DB-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Workbooks : IEnumerable
+    {
+        [DispId(181), LCIDConversion(1), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Workbook Add([In, Optional, MarshalAs(UnmanagedType.Struct)] object Template);
+
+        [DispId(1923), LCIDConversion(15), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        Workbook Open([In, MarshalAs(UnmanagedType.BStr)] string Filename);
+    }
+
+    [ComImport, Guid("000208DA-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Workbook : _Workbook
+    {
+    }
+
+    [ComImport, Guid("000208D8-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Worksheet
+    {
+        [DispId(238)]
+        Range Cells
+        {
+            [DispId(238), MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(412)]
+        Range UsedRange
+        {
+            [DispId(412), MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
 }
