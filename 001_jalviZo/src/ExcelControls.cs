@@ -40,13 +40,12 @@ namespace jalviZo
         private StreamWriter gatherWriter;
 
         /// <summary>
-        /// 보관 기간(7일)이 지난 결과 파일 삭제
+        /// 보관 기간(7일)이 지난 결과 파일 삭제. The folder is made here, so the menu can open it
+        /// before the first scan.
         /// </summary>
         public void DeleteTempResultFile()
         {
-            if (!Directory.Exists(TEMP_PATH))
-                return;
-
+            Directory.CreateDirectory(TEMP_PATH);
             foreach (string file in Directory.GetFiles(TEMP_PATH))
             {
                 if (File.GetLastWriteTime(file) < DateTime.Now.AddDays(-TEMP_KEEP_DAYS))

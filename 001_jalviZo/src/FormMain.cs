@@ -840,7 +840,7 @@ namespace jalviZo
                 if (strLat.Length > 0 && strLng.Length > 0)
                 {
                     string strUrl = string.Format("http://map.naver.com/?dlevel=11&lat={0}&lng={1}", strLat, strLng);
-                    System.Diagnostics.Process.Start(strUrl);
+                    Process.Start(strUrl);
                 }
                 else
                 {

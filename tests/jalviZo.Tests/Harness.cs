@@ -35,6 +35,7 @@ namespace jalviZo.Tests
         public FormMain Main;
 
         private readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
+        private Exception answerError;
         private readonly HashSet<Form> handled = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
@@ -75,7 +76,11 @@ namespace jalviZo.Tests
                 try
                 {
                     using (Session s = new Session(setup))
+                    {
                         body(s);
+                        if (s.answerError != null)
+                            ExceptionDispatchInfo.Capture(s.answerError).Throw();
+                    }
                 }
                 catch (Exception e)
                 {
@@ -152,8 +157,13 @@ namespace jalviZo.Tests
         public static T Get<T>(object target, string name)
         {
             const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-            FieldInfo field = target.GetType().GetField(name, flags);
-            return (T)(field != null ? field.GetValue(target) : target.GetType().GetProperty(name, flags).GetValue(target));
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, flags);
+                if (field != null)
+                    return (T)field.GetValue(target);
+            }
+            return (T)target.GetType().GetProperty(name, flags).GetValue(target);
         }
 
         public static object Call(object target, string name, params object[] args)
@@ -176,13 +186,28 @@ namespace jalviZo.Tests
                 }
                 else if (form.GetType().Name == "DialogForm" && Get<object>(form, "owner") is FileDialog dialog)
                 {
-                    Get<ComboBox>(dialog, "fileNameComboBox").Text = FileDialogPath;
-                    Get<Button>(dialog, "openSaveButton").PerformClick();
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        Get<ComboBox>(dialog, "fileNameComboBox").Text = FileDialogPath;
+                        Get<Button>(dialog, "openSaveButton").PerformClick();
+                    }));
                 }
                 else if (answers.TryGetValue(form.GetType(), out Action<Form> answer))
                 {
                     answers.Remove(form.GetType());
-                    answer(form);
+                    // Later, from the dialog's own message loop, so that what it opens in turn is
+                    // answered too.
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            answer(form);
+                        }
+                        catch (Exception error)
+                        {
+                            answerError = error;
+                        }
+                    }));
                 }
                 else
                 {

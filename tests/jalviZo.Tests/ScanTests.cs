@@ -51,5 +51,52 @@ namespace jalviZo.Tests
                 Assert.True(File.Exists(ExcelControls.LastTempSavePos));
             });
         }
+            [Fact]
+        public void LoggedInScanSpendsPaidTicketsAndStopsWith302WhenNoneAreLeft()
+        {
+            Session.Run(s =>
+            {
+                s.Start();
+                AccountTests.Login(s);
+                Scan(s, "1.11.2.3", "14.33.0.1", "175.192.0.1");
+
+                Assert.Equal(clrSUCCESS, s.Grid.Rows[0].DefaultCellStyle.BackColor);
+                Assert.Null(s.Grid["ColResultType", 1].Value);
+                Assert.Equal("남은 티켓이 없습니다. 티켓을 구매해 주세요.", s.Messages.Single());
+                Assert.Equal("일반 티켓 남은 회수 : 0개", s.Label("toolStripStatusLabelInfo"));
+                Assert.Equal("로그아웃", s.Label("toolStripSplitBtnLogin"));
+            }, data => data["Users"][0]["TotalNum"] = 1);
+        }
+
+        [Fact]
+        public void RefusedSessionStopsTheScanAndLogsOut()
+        {
+            Session.Run(s =>
+            {
+                s.Start();
+                AccountTests.Login(s);
+                s.Main.SKeyData = new string('0', 64);
+                Scan(s, "1.11.2.3");
+
+                Assert.Equal("인증 정보가 올바르지 않습니다. 다시 로그인해 주세요.", s.Messages.Single());
+                Assert.Equal(string.Empty, s.Main.SKeyData);
+                Assert.Equal("로그인", s.Label("toolStripSplitBtnLogin"));
+            }, data => data["Users"][0]["TotalNum"] = 5);
+        }
+
+        [Fact]
+        public void ExportCopiesTheLastResultFileToTheChosenPlace()
+        {
+            Session.Run(s =>
+            {
+                s.Start();
+                Scan(s, "1.11.2.3");
+                s.FileDialogPath = Path.Combine(s.Dir, "결과.xlsx");
+                s.Click(s.Main, "toolStripBtnExport_Click");
+
+                Assert.Equal(File.ReadAllBytes(ExcelControls.LastTempSavePos), File.ReadAllBytes(s.FileDialogPath));
+                Assert.Equal("검사를 진행한 항목에 대한 파일출력 작업을 완료했습니다.", s.Messages.Last());
+            });
+        }
     }
 }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace jalviZo
 {
-    public class Mutex
+    internal class Mutex
     {
         private const int O_RDWR = 0x2, O_CREAT = 0x40, LOCK_EX = 2, LOCK_NB = 4;
 
