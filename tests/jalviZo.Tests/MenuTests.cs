@@ -61,8 +61,9 @@ namespace jalviZo.Tests
                 s.Click(s.Main, "brisafen사이트열기ToolStripMenuItem_Click");
                 s.Click(s.Main, "프로그램설치폴더ToolStripMenuItem_Click");
                 s.Click(s.Main, "toolStripMenuItemOpenTemp_Click");
-                Assert.Equal(new[] { "https://groups.google.com/g/support-board-example", "https://ipmap-tool.example", Application.StartupPath, new ExcelControls().TEMP_PATH },
-                    Opened(s, 4).OrderBy(line => line.StartsWith("http") ? 0 : 1));
+                // xdg-open runs apart from the program, so the four may land in any order.
+                Assert.Equal(new[] { "https://groups.google.com/g/support-board-example", "https://ipmap-tool.example", Application.StartupPath, new ExcelControls().TEMP_PATH }.OrderBy(line => line),
+                    Opened(s, 4).OrderBy(line => line));
             });
         }
 
