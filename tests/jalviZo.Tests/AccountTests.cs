@@ -6,7 +6,7 @@ namespace jalviZo.Tests
 {
     public class AccountTests
     {
-        public static void Login(Session s, string password = "demo1234")
+        internal static void Login(Session s, string password = "demo1234")
         {
             s.Answer<FormLogin>(f =>
             {

@@ -12,7 +12,7 @@ namespace jalviZo.Tests
 {
     public class FileTests
     {
-        public static string WriteList(Session s, string ext, params string[][] rows)
+        private static string WriteList(Session s, string ext, params string[][] rows)
         {
             string path = Path.Combine(s.Dir, "list" + ext);
             if (ext == ".txt")
@@ -34,7 +34,7 @@ namespace jalviZo.Tests
         /// <summary>
         /// Drops the file on the grid, as a user drags it from the file manager.
         /// </summary>
-        public static void Drop(Session s, string path)
+        private static void Drop(Session s, string path)
         {
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { path });
             Session.Call(s.Main, "dataGridView1_DragDrop", s.Grid, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
