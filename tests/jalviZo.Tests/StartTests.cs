@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,6 +21,21 @@ namespace jalviZo.Tests
                 Assert.StartsWith("프로모션 티켓 0 / 5 사용", s.Label("toolStripLabelAccountInfo"));
                 Assert.Equal(60000 * 180, Session.Get<Timer>(main, "timerCheck").Interval);
                 Assert.Empty(s.Messages);
+            });
+        }
+
+        [Fact]
+        public void SecondCopySaysItIsAlreadyRunning()
+        {
+            Session.Run(s =>
+            {
+                // The first copy's hold, taken as Program.Main takes it; it lasts as long as the
+                // test process.
+                Activator.CreateInstance(typeof(FormMain).Assembly.GetType("jalviZo.Mutex"), true, "jalviZo", false);
+
+                typeof(FormMain).Assembly.EntryPoint.Invoke(null, null);
+
+                Assert.Equal("프로그램이 이미 실행 중입니다", s.Messages.Single());
             });
         }
 
