@@ -145,9 +145,9 @@ namespace jalviZo
                     // Declining the update falls through and the current version keeps running.
                     if (MessageBox.Show(string.Format("현재버전 : [{0}]\r\n최신버전 : [{1}]\r\n\r\njalviZo의 최신버전이 등록되었습니다.\r\n지금 업데이트 하시겠습니까?", version.ToString(), verNew.ToString()), "jalviZo", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
                     {
-                        bool bIs64 = true;
+                        bool bIs64 = false;
                         if(IntPtr.Size == 8)
-                            bIs64 = false;
+                            bIs64 = true;
 
                         // Each returned BSTR is freed right after being copied into a managed
                         // string.

@@ -59,7 +59,7 @@ namespace jalviZo
                 new JProperty("PayType", nType),
                 new JProperty("Sender", strSendName)
                 );
-            string strPostData = string.Format("PayRequest={0}", jObj.ToString());
+            string strPostData = string.Format("PayRequest={0}", System.Net.WebUtility.UrlEncode(jObj.ToString()));
             string strResult = string.Empty;
             SendCeritification(strPostData, ref strResult);
             returnObj = JObject.Parse(strResult);
@@ -167,13 +167,12 @@ namespace jalviZo
                       Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
             string LastErrInfo = "0";
 
-            // A saved error report is sent once and then deleted, so it is not sent again on the
-            // next start.
+            // A saved error report is deleted once the server has answered it, so it is not sent
+            // again on the next start.
             if (File.Exists(fileLastErrPath))
             {
                 // The text is URL-encoded because it goes straight into the form body after a ';'.
                 LastErrInfo = System.Net.WebUtility.UrlEncode(File.ReadAllText(fileLastErrPath));
-                File.Delete(fileLastErrPath);
             }
 
             // For example, with version 1.2 and no saved error file, this gives "Ver:1.2;0".
@@ -182,6 +181,8 @@ namespace jalviZo
             string strPostData = string.Format("Init={0}", strCurrVerInfo);
             string strResult = string.Empty;
             SendCeritification(strPostData, ref strResult);
+            if (File.Exists(fileLastErrPath))
+                File.Delete(fileLastErrPath);
             JObject result = JObject.Parse(strResult);
 
             return result;

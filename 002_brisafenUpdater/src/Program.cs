@@ -49,7 +49,17 @@ namespace brisafenUpdater
             File.Move(strToFilePath, bakFile);
 
             var webClient = new WebClient();
-            webClient.DownloadFile(strFormWebCall, strToFilePath);
+            try
+            {
+                webClient.DownloadFile(strFormWebCall, strToFilePath);
+            }
+            catch
+            {
+                // A failed download puts the old file back before the error ends the update.
+                File.Delete(strToFilePath);
+                File.Move(bakFile, strToFilePath);
+                throw;
+            }
             webClient.Dispose();
         }
     }

@@ -185,7 +185,7 @@ namespace brisafenServer
             JObject p = new JObject();
             try
             {
-                p = JObject.Parse(payload);
+                p = JObject.Parse(WebUtility.UrlDecode(payload));
             }
             catch (Exception)
             {

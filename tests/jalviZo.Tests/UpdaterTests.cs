@@ -43,6 +43,21 @@ namespace jalviZo.Tests
         }
 
         [Fact]
+        public void UpdaterPutsTheOldFileBackWhenTheDownloadFails()
+        {
+            Session.Run(s =>
+            {
+                string app = Directory.CreateDirectory(Path.Combine(s.Dir, "app")).FullName;
+                File.WriteAllText(Path.Combine(app, "jalviZo.exe"), "old exe");
+
+                Assert.NotEqual(0, RunUpdater(app, $"{s.Url}update/jalviZo.exe"));
+
+                Assert.Equal(new[] { Path.Combine(app, "jalviZo.exe") }, Directory.GetFiles(app));
+                Assert.Equal("old exe", File.ReadAllText(Path.Combine(app, "jalviZo.exe")));
+            });
+        }
+
+        [Fact]
         public void UpdaterWithoutArgumentsChangesNothing()
         {
             Session.Run(s =>
