@@ -1,5 +1,5 @@
 // Stand-in for Microsoft Excel's COM automation server, which Mono cannot reach. It implements
-// the interop interfaces in 001_jalviZo/src/Microsoft/Office/Interop/Excel with only the members
+// the interop interfaces in jalviZo/src/Microsoft/Office/Interop/Excel with only the members
 // the program calls, and hands the work to NPOI (reads .xls and .xlsx, writes .xlsx).
 namespace Microsoft.Office.Interop.Excel
 {
