@@ -40,7 +40,7 @@ namespace jalviZo
             // The promotion ticket is used whenever there is no session key, so logging in or out
             // switches the implementation. ChangeLogInoutInfo re-runs Initialize on whichever one
             // is current.
-            get => string.IsNullOrEmpty(SKeyData) ? (IMyTicket)myTicketPromotion : (IMyTicket)myTicketNormal;
+            get => string.IsNullOrEmpty(SKeyData) ? myTicketPromotion : myTicketNormal;
         }
 
         private string PrevEditStr { get; set; } = string.Empty;
@@ -56,7 +56,7 @@ namespace jalviZo
         private NormalTicket myTicketNormal;
         private PromoteTicket myTicketPromotion;
 
-        private System.Threading.AutoResetEvent AutoResetEvent = new System.Threading.AutoResetEvent(false);
+        private AutoResetEvent AutoResetEvent = new AutoResetEvent(false);
 
         private BackgroundWorker backgroundWorker;
         private BackWorkerParam backWorkerParam;
@@ -139,15 +139,13 @@ namespace jalviZo
 
                 bool bExist = false;
                 // 신규버전 체크
-                bool bUse = false;
+                bool bNotUse = false;
                 if (verNew > version)
                 {
                     // Declining the update falls through and the current version keeps running.
                     if (MessageBox.Show(string.Format("현재버전 : [{0}]\r\n최신버전 : [{1}]\r\n\r\njalviZo의 최신버전이 등록되었습니다.\r\n지금 업데이트 하시겠습니까?", version.ToString(), verNew.ToString()), "jalviZo", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
                     {
-                        bool bIs64 = false;
-                        if(IntPtr.Size == 8)
-                            bIs64 = true;
+                        bool bIs64 = IntPtr.Size == 8;
 
                         // Each returned BSTR is freed right after being copied into a managed
                         // string.
@@ -187,12 +185,12 @@ namespace jalviZo
                 {
                     sbMdShow.Append(jResult["Msg"].ToString());
                     sbMdShow.AppendLine("프로그램이 종료됩니다.");
-                    bExist = bUse = true;
+                    bExist = bNotUse = true;
                 }
                 if(bExist)
                     MessageBox.Show(sbMdShow.ToString(), "jalviZo", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                if (bUse)
+                if (bNotUse)
                     return false;
 
                 // CallTime is in minutes, and 0 falls back to 180. 180 minutes gives an interval
@@ -231,7 +229,7 @@ namespace jalviZo
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "ERROR 발생!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "ERROR 발생!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -363,7 +361,7 @@ namespace jalviZo
 
             CurrWorkType = WORKTYPE.WORKTYPE_OPENFILE;
             // 작업관련
-            StartBackgroupWorker(new ProgressChangedEventHandler(M_Worker_ProgressOpenFile), dtFile.Rows.Count, 100, dtFile, bOnlyIPOpen);
+            StartBackgroupWorker(M_Worker_ProgressOpenFile, dtFile.Rows.Count, 100, dtFile, bOnlyIPOpen);
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
@@ -386,7 +384,7 @@ namespace jalviZo
 
             if(excelControls.PreGetherData(dataGridView1))
             {
-                StartBackgroupWorker(new ProgressChangedEventHandler(M_Worker_ProgressScan), dataGridView1.Rows.Count-1, 1, dataGridView1, true);
+                StartBackgroupWorker(M_Worker_ProgressScan, dataGridView1.Rows.Count-1, 1, dataGridView1, true);
             }
         }
 
@@ -540,13 +538,9 @@ namespace jalviZo
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 string[] arrFile = (string[])e.Data.GetData(DataFormats.FileDrop);
-                for (int i = 0; i < arrFile.Length; i++)
-                {
-                    string file = arrFile[i];
-                    // Only the first dropped path is opened. The loop always breaks after one.
-                    OpenFile(FileOpenType.FileOpenType_Normal, file);
-                    break;
-                }
+                // Only the first dropped path is opened.
+                if (arrFile.Length > 0)
+                    OpenFile(FileOpenType.FileOpenType_Normal, arrFile[0]);
             }
         }
 
@@ -610,7 +604,7 @@ namespace jalviZo
                     if (dataGridView1[e.ColumnIndex, e.RowIndex].Value == null)
                     {
                         // row 삭제
-                        if (!(dataGridView1.Rows[e.RowIndex]).IsNewRow)
+                        if (!dataGridView1.Rows[e.RowIndex].IsNewRow)
                         {
                             dataGridView1.Rows.RemoveAt(e.RowIndex);
                         }
@@ -656,7 +650,7 @@ namespace jalviZo
                             return;
 
                         ContextMenu contextMenu = new ContextMenu();
-                        contextMenu.MenuItems.Add("삭제 [DEL]", new EventHandler(eventRowDelete));
+                        contextMenu.MenuItems.Add("삭제 [DEL]", eventRowDelete);
                         contextMenu.Show(dataGridView1, new Point(e.X, e.Y));
                     }
                 }
@@ -907,7 +901,7 @@ namespace jalviZo
                 if (backgroundWorker.CancellationPending)
                 {
                     e.Cancel = true;
-                    System.Threading.Thread.Sleep(50);
+                    Thread.Sleep(50);
                     return;
                 }
 
@@ -928,7 +922,7 @@ namespace jalviZo
                 }
 
                 // 잠시 정지
-                System.Threading.Thread.Sleep(30);
+                Thread.Sleep(30);
             }
         }
 
@@ -946,7 +940,7 @@ namespace jalviZo
 
                 var nRow = e.ProgressPercentage;
 
-                bool bSkip = false;
+                bool bLookedUp = false;
 
                 if (datagridview[0, nRow].Value != null)
                 {
@@ -955,16 +949,16 @@ namespace jalviZo
                     // that it is scanned anew.
                     if (datagridview.Rows[nRow].DefaultCellStyle.BackColor.IsEmpty || datagridview.Rows[nRow].DefaultCellStyle.BackColor == Color.White)
                     {
-                        bSkip = ScanProccess(datagridview, nRow);
+                        bLookedUp = ScanProccess(datagridview, nRow);
                     }
                 }
 
-                //bSkip 이 true 이면 진행 처리 숫자 증가
-                if (!bSkip)
+                //bLookedUp 이 false 이면 Skip 숫자 증가
+                if (!bLookedUp)
                     param.ProgressSkipCount++;
 
-                // bSkip holds ScanProccess's result, where true means the row was looked up. Rows
-                // never scanned (empty IP, already coloured) or rejected all count as skips.
+                // bLookedUp holds ScanProccess's result. Rows never scanned (empty IP, already
+                // coloured) or rejected all count as skips.
                 // CountProgress minus CountSkip is the number of successful lookups: 10 rows
                 // reached with 3 skips gives 7.
                 MyTicket.CountProgress = nRow + 1; // 반영된거 알려주기.
@@ -988,7 +982,7 @@ namespace jalviZo
                 // Must run on every path, including the early return and the catch. Otherwise the
                 // worker's WaitOne never returns.
                 AutoResetEvent.Set();
-                System.Threading.Thread.Sleep(10);
+                Thread.Sleep(10);
             }
         }
 
