@@ -6,7 +6,6 @@ using System.Data.SQLite;
 
 namespace jalviZo
 {
-    using System;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
 
@@ -14,7 +13,7 @@ namespace jalviZo
     {
         /// <summary>
         /// 결재가능회수 조회 및 전송
-        /// /// </summary>
+        /// </summary>
         /// <returns></returns>
         public JObject CallCheckPayRequst(string UserID, string SKeyData)
         {
@@ -59,7 +58,7 @@ namespace jalviZo
                 new JProperty("PayType", nType),
                 new JProperty("Sender", strSendName)
                 );
-            string strPostData = string.Format("PayRequest={0}", System.Net.WebUtility.UrlEncode(jObj.ToString()));
+            string strPostData = string.Format("PayRequest={0}", WebUtility.UrlEncode(jObj.ToString()));
             string strResult = string.Empty;
             SendCeritification(strPostData, ref strResult);
             returnObj = JObject.Parse(strResult);
@@ -150,8 +149,7 @@ namespace jalviZo
             string strPostData = string.Format("LoginInfo={0}", jObj.ToString());
             strResult = string.Empty;
             SendCeritification(strPostData, ref strResult);
-            JObject result = new JObject();
-            result = JObject.Parse(strResult);
+            JObject result = JObject.Parse(strResult);
 
             return result;
         }
@@ -172,7 +170,7 @@ namespace jalviZo
             if (File.Exists(fileLastErrPath))
             {
                 // The text is URL-encoded because it goes straight into the form body after a ';'.
-                LastErrInfo = System.Net.WebUtility.UrlEncode(File.ReadAllText(fileLastErrPath));
+                LastErrInfo = WebUtility.UrlEncode(File.ReadAllText(fileLastErrPath));
             }
 
             // For example, with version 1.2 and no saved error file, this gives "Ver:1.2;0".
@@ -267,7 +265,6 @@ namespace jalviZo
             string strPostData = string.Format("CheckTicket={0}", jObj.ToString());
             string strResult = string.Empty;
             SendCeritification(strPostData, ref strResult);
-            returnObj = new JObject();
             returnObj = JObject.Parse(strResult);
 
             return returnObj;
@@ -286,7 +283,6 @@ namespace jalviZo
             string strPostData = string.Format("AccountTicket={0}", jObj.ToString());
             string strResult = string.Empty;
             SendCeritification(strPostData, ref strResult);
-            returnObj = new JObject();
             returnObj = JObject.Parse(strResult);
 
             return returnObj;
@@ -342,8 +338,7 @@ namespace jalviZo
                     {
                         using (var reader = new StreamReader(errorResponse.GetResponseStream()))
                         {
-                            string error = reader.ReadToEnd();
-                            strResult = error;
+                            strResult = reader.ReadToEnd();
                         }
                     }
                     throw new Exception(strResult, e);
