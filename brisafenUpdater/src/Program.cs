@@ -18,31 +18,31 @@ namespace brisafenUpdater
                 return;
             }
 
-                string strSaveFilePath = $"{Environment.CurrentDirectory}\\jalviZo.exe";
+            string strSaveFilePath = $"{Environment.CurrentDirectory}\\jalviZo.exe";
+            Console.WriteLine($"{strSaveFilePath} 파일을 갱신하고 있습니다.");
+            DownloadPrivateFile(args[0], strSaveFilePath);
+
+            if (args.Length > 1)
+            {
+                strSaveFilePath = $"{Environment.CurrentDirectory}\\brisafenCore.dll";
                 Console.WriteLine($"{strSaveFilePath} 파일을 갱신하고 있습니다.");
-                DownloadPrivateFile(args[0], strSaveFilePath);
+                DownloadPrivateFile(args[1], strSaveFilePath);
+            }
 
-                if (args.Length > 1)
-                {
-                    strSaveFilePath = $"{Environment.CurrentDirectory}\\brisafenCore.dll";
-                    Console.WriteLine($"{strSaveFilePath} 파일을 갱신하고 있습니다.");
-                    DownloadPrivateFile(args[1], strSaveFilePath);
-                }
+            Console.WriteLine("\r\n\r\njalviZo을 재 실행합니다...");
 
-                Console.WriteLine($"\r\n\r\njalviZo을 재 실행합니다...");
-
-                Thread.Sleep(1500);
-                var processStartInfo = new ProcessStartInfo
-                {
-                    FileName = "jalviZo.exe",
-                    WorkingDirectory = Environment.CurrentDirectory,
-                };
-                Process.Start(processStartInfo);
+            Thread.Sleep(1500);
+            var processStartInfo = new ProcessStartInfo
+            {
+                FileName = "jalviZo.exe",
+                WorkingDirectory = Environment.CurrentDirectory,
+            };
+            Process.Start(processStartInfo);
         }
         static void DownloadPrivateFile(string strFormWebCall, string strToFilePath)
         {
             string bakFile = $"{strToFilePath}.bak";
-            if (File.Exists(bakFile) == true)
+            if (File.Exists(bakFile))
             {
                 File.Delete(bakFile);
             }

@@ -23,7 +23,7 @@ namespace jalviZo
             {
                 // Must be attached before Application.Run so errors on the UI thread reach this
                 // handler.
-                Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
+                Application.ThreadException += Application_ThreadException;
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
